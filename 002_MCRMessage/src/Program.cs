@@ -46,13 +46,13 @@ namespace MCRMessage
             if (key != null)
             {
                 Object o = key.GetValue("MCRPathDir");
-                regValue = o.ToString();
+                regValue = Convert.ToString(o);
                 Console.WriteLine("Value = " + regValue);
                 startIndex = regValue.IndexOf(@"\v");
-                endIndex = regValue.IndexOf(@"\r");
+                endIndex = regValue.IndexOf(@"\r", startIndex + 1);
                 // For a path like ...\v711\runtime, the digits between "\v" and the next "\r" give
                 // "711"; +2 skips the two-character marker.
-                version = regValue.Substring(startIndex+2, endIndex-startIndex-2);
+                version = startIndex < 0 || endIndex < 0 ? "" : regValue.Substring(startIndex+2, endIndex-startIndex-2);
                 Console.WriteLine("Version Substring = " + version);
                 // Only version 711 exits without a window; every other version falls through to
                 // the message form.
