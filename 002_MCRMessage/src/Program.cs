@@ -45,8 +45,7 @@ namespace MCRMessage
            
             if (key != null)
             {
-                Object o = key.GetValue("MCRPathDir");
-                regValue = Convert.ToString(o);
+                regValue = Convert.ToString(key.GetValue("MCRPathDir"));
                 Console.WriteLine("Value = " + regValue);
                 startIndex = regValue.IndexOf(@"\v");
                 endIndex = regValue.IndexOf(@"\r", startIndex + 1);
